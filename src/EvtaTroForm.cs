@@ -55,7 +55,7 @@ namespace EvtaTro
 
         private void OpenQUATAVIOSecureSendButton_Click(object sender, EventArgs e)
         {
-            OpenQUATAVIOSecureSendUrl();
+            ShowPage(typeof(SecureSend));
         }
 
         private void OpenQUATAVIOSubscriptionsButton_Click(object sender, EventArgs e)

@@ -11,7 +11,7 @@ using DigitalId.Common;
 using ITRANS2.Core.Certificate;
 using ITRANS2.Core.ICD;
 using SecureSendLibrary;
-using SecureSendLibrary.SecureSend;
+using static SecureSendLibrary.SecureSend;
 
 namespace EvtaTro
 {
@@ -865,7 +865,7 @@ namespace EvtaTro
       }
       // Sent and received results are merged newest first. OrderByDescending is stable, so
       // messages with equal dates keep sent ahead of received.
-      var bs = new BindingSource(new BindingList<SearchMessageResult>(resultMessages.OrderByDescending(m => m.SentDate).ToList()), null);
+      var bs = new BindingSource(new BindingList<SearchMessageResult>(resultMessages.OrderByDescending(m => m.MessageDetails.First().SentDate).ToList()), null);
       AdvancedSearchDataGridView.DataSource = bs;
     }
 

@@ -9,6 +9,7 @@ using System.Threading;
 using System.Timers;
 using System.Web;
 using System.Windows.Forms;
+using CSI.Common;
 using CSI.Common.Logging;
 using static SecureSendLibrary.SecureSend;
 
@@ -84,7 +85,7 @@ namespace EvtaTro
                 // If no token in local storage create a new one through webapi
                 if (token == Guid.Empty)
                 {
-                    var ss = new SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, _timeout, providerId, officeId);
+                    var ss = new SecureSendLibrary.SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, _timeout, providerId, officeId);
                     token = ss.GetSessionToken(name);
                     // Only a token that GetSessionToken returned without throwing is cached; if
                     // the call throws, nothing is added and the next call tries again.
@@ -200,7 +201,7 @@ namespace EvtaTro
 
             try
             {
-                var ss = new SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
+                var ss = new SecureSendLibrary.SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
                     _timeout, providerId, officeId);
                 // The server list is saved as the cached recent recipients for this provider and
                 // office, replacing whatever AddNewRecentRecipient had added before.
@@ -315,7 +316,7 @@ namespace EvtaTro
             
             try
             {
-                var ss = new SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy,
+                var ss = new SecureSendLibrary.SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy,
                     _timeout, providerId, officeId);
                 // The fixed "Dentist" argument limits every search to that type, and the empty
                 // strings fill the remaining search fields the library takes.
@@ -378,7 +379,7 @@ namespace EvtaTro
 
             try
             {
-                var ss = new SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
+                var ss = new SecureSendLibrary.SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
                     _timeout, providerId, officeId);
                 var status = ss.SendMessage(sessionToken, filePaths, recipientDetail,  
                     subject, recipientType, note, responseTo, password);
@@ -420,7 +421,7 @@ namespace EvtaTro
 
             try
             {
-                var ss = new SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
+                var ss = new SecureSendLibrary.SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
                     _timeout, providerId, officeId);
                 var status = ss.SendMessageToNonMember(sessionToken, filePaths, recipientName, recipientEmail,  
                     subject, note, password, includeReplyLink);
@@ -465,7 +466,7 @@ namespace EvtaTro
             
             try
             {
-                var ss = new SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
+                var ss = new SecureSendLibrary.SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
                     _timeout, providerId, officeId);
                 // Time comes back as text in invariant US format, e.g. "3/7/2024 2:05:09 PM"; a
                 // value in any other format throws FormatException and lands in the general catch,
@@ -534,7 +535,7 @@ namespace EvtaTro
         /// <summary>
         /// Search messages that were sent / received.
         /// </summary>
-        public bool SearchMessages(string nameToGetToken, string providerId, string officeId, SecureSend.MessageType messageType,
+        public bool SearchMessages(string nameToGetToken, string providerId, string officeId, SecureSendLibrary.SecureSend.MessageType messageType,
             string subject, out List<SearchMessageResult> messageFileDetails,
             DateTime? fromDate = null, DateTime? toDate = null)
         {            
@@ -551,12 +552,12 @@ namespace EvtaTro
             
             try
             {
-                var ss = new SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
+                var ss = new SecureSendLibrary.SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
                     _timeout, providerId, officeId);
                
                 switch (messageType)
                 {  
-                    case SecureSend.MessageType.SentMessages:
+                    case SecureSendLibrary.SecureSend.MessageType.SentMessages:
                         
                         var sentMessages = ss.SearchSentMessages(sessionToken, fromDate.Value, toDate.Value, 
                             0, default, default, subject);
@@ -592,7 +593,7 @@ namespace EvtaTro
                         
                         return true;
                     
-                    case SecureSend.MessageType.ReceivedMessages:
+                    case SecureSendLibrary.SecureSend.MessageType.ReceivedMessages:
                         var receivedMessages = ss.SearchReceivedMessages(sessionToken, fromDate.Value, toDate.Value, 
                             0, default, default, subject);
                         
@@ -677,7 +678,7 @@ namespace EvtaTro
             
             try
             {
-                var ss = new SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
+                var ss = new SecureSendLibrary.SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
                     _timeout, providerId, officeId);
 
                 fullFilePath = ss.DownloadMessage(sessionToken, messageId, fileLocation, downloadBaseUrl);
@@ -736,7 +737,7 @@ namespace EvtaTro
             
             try
             {
-                var ss = new SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
+                var ss = new SecureSendLibrary.SecureSend(_webApiBaseUrl, _providerCertificateIssuedBy, 
                     _timeout, providerId, officeId);
 
                 fullFilePath = ss.DownloadFile(sessionToken, fileReference, messageId,
