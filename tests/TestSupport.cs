@@ -30,7 +30,7 @@ namespace EvtaTro.Tests
             Environment.CurrentDirectory = Scratch;
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             foreach (var form in Application.OpenForms.Cast<Form>().ToList())
             {

@@ -40,7 +40,8 @@ namespace ITRANS2.Core.Certificate
             {
                 store.Open(OpenFlags.ReadOnly);
                 _logger.Debug($"{store.Certificates.Count} certificates in {_storeLocation}\\{_storeName}");
-                return store.Certificates;
+                // A copy, because closing the store empties its own collection.
+                return new X509Certificate2Collection(store.Certificates);
             }
         }
     }
