@@ -7,6 +7,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using CSI.Common.Logging;
 using EvtaTro.Common;
+using ITRANS2.Core.Certificate;
 using SecureSendLibrary;
 using Xunit;
 
@@ -34,10 +35,18 @@ namespace EvtaTro.Tests
         {
             var form = new SecureSend();
             Answer(() => form.Show(), typeof(SecureSendEnrollment));
-            var senders = Get<ComboBox>(form, "comboBoxSendFrom");
-            senders.SelectedIndex = senders.Items.Cast<object>().ToList()
-                .FindIndex(i => ((ITRANS2.Core.Certificate.CertificateDetail)i.GetType().GetProperty("Value").GetValue(i)).ProviderId == senderProviderId);
+            Choose(Get<ComboBox>(form, "comboBoxSendFrom"), senderProviderId);
             return form;
+        }
+
+        /// <summary>
+        /// Picks the provider's Digital ID in one of the SecureSend window's office lists.
+        /// </summary>
+        internal static CertificateDetail Choose(ComboBox offices, string providerId)
+        {
+            offices.SelectedIndex = offices.Items.Cast<object>().ToList()
+                .FindIndex(i => ((CertificateDetail)i.GetType().GetProperty("Value").GetValue(i)).ProviderId == providerId);
+            return (CertificateDetail)offices.SelectedValue;
         }
 
         internal static void Attach(SecureSend form, string path)
