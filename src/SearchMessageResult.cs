@@ -21,6 +21,13 @@ namespace EvtaTro
         public string DownloadBaseURL { get; set; }
         public List<MessageFileDetail> MessageDetails { get; set; }
 
+        /// <summary>
+        /// The link texts of the grids' View and Download columns, for a runtime that shows a link
+        /// column's bound value rather than the column's text.
+        /// </summary>
+        public string View => Localization.GetString("View");
+        public string Download => Localization.GetString("Download");
+
         public bool IsExpired()
         {
             return MessageDetails.First().ExpiryDate <= DateTime.Now;

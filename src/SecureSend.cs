@@ -1229,6 +1229,7 @@ namespace EvtaTro
       // 
       // RemoveColumn
       // 
+      this.RemoveColumn.DataPropertyName = "Remove";
       resources.ApplyResources(this.RemoveColumn, "RemoveColumn");
       this.RemoveColumn.Name = "RemoveColumn";
       this.RemoveColumn.ReadOnly = true;
@@ -1464,6 +1465,7 @@ namespace EvtaTro
       // 
       // SMViewColumn
       // 
+      this.SMViewColumn.DataPropertyName = "View";
       resources.ApplyResources(this.SMViewColumn, "SMViewColumn");
       this.SMViewColumn.Name = "SMViewColumn";
       this.SMViewColumn.ReadOnly = true;
@@ -1472,6 +1474,7 @@ namespace EvtaTro
       // 
       // SMDownloadColumn
       // 
+      this.SMDownloadColumn.DataPropertyName = "Download";
       resources.ApplyResources(this.SMDownloadColumn, "SMDownloadColumn");
       this.SMDownloadColumn.Name = "SMDownloadColumn";
       this.SMDownloadColumn.ReadOnly = true;
@@ -1587,6 +1590,7 @@ namespace EvtaTro
       // 
       // RMViewColumn
       // 
+      this.RMViewColumn.DataPropertyName = "View";
       resources.ApplyResources(this.RMViewColumn, "RMViewColumn");
       this.RMViewColumn.Name = "RMViewColumn";
       this.RMViewColumn.ReadOnly = true;
@@ -1595,6 +1599,7 @@ namespace EvtaTro
       // 
       // RMDownloadColumn
       // 
+      this.RMDownloadColumn.DataPropertyName = "Download";
       resources.ApplyResources(this.RMDownloadColumn, "RMDownloadColumn");
       this.RMDownloadColumn.Name = "RMDownloadColumn";
       this.RMDownloadColumn.ReadOnly = true;
@@ -1873,6 +1878,7 @@ namespace EvtaTro
       // 
       // ASViewColumn
       // 
+      this.ASViewColumn.DataPropertyName = "View";
       resources.ApplyResources(this.ASViewColumn, "ASViewColumn");
       this.ASViewColumn.Name = "ASViewColumn";
       this.ASViewColumn.ReadOnly = true;
@@ -1881,6 +1887,7 @@ namespace EvtaTro
       // 
       // ASDownloadColumn
       // 
+      this.ASDownloadColumn.DataPropertyName = "Download";
       resources.ApplyResources(this.ASDownloadColumn, "ASDownloadColumn");
       this.ASDownloadColumn.Name = "ASDownloadColumn";
       this.ASDownloadColumn.ReadOnly = true;

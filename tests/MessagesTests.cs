@@ -80,6 +80,7 @@ namespace EvtaTro.Tests
             Assert.Equal(new[] { subject + " second", subject + " first" }, Rows<SearchMessageResult>(sent).Select(m => m.Subject));
             Assert.Equal(2, Rows<SearchMessageResult>(sent).Last().MessageDetails.Count);
             Assert.Equal("Dr. Marc Tremblay - Clinique Dentaire Tremblay 45 Rue Sainte-Catherine", sent.Rows[0].Cells["RecipientColumn"].Value);
+            Assert.Equal(new object[] { "View", "Download" }, new[] { sent.Rows[0].Cells["SMViewColumn"].Value, sent.Rows[0].Cells["SMDownloadColumn"].Value });
             Click(form, "SMClearSearchButton_Click");
             Assert.Equal(0, sent.Rows.Count);
             Assert.Equal("", Get<TextBox>(form, "SMSubjectTextBox").Text);

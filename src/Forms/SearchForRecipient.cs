@@ -20,12 +20,12 @@ namespace EvtaTro
         {
             InitializeComponent();
             Text = Localization.GetString("SearchForRecipient");
-            labelName.Text = Localization.GetString("Name");
-            labelCity.Text = Localization.GetString("City");
-            labelPhone.Text = Localization.GetString("Phone");
-            labelProvince.Text = Localization.GetString("Province");
-            labelSpeciality.Text = Localization.GetString("Speciality");
-            labelCompany.Text = Localization.GetString("Company");
+            labelName.Text = Localization.GetString("Name") + ":";
+            labelCity.Text = Localization.GetString("City") + ":";
+            labelPhone.Text = Localization.GetString("Phone") + ":";
+            labelProvince.Text = Localization.GetString("Province") + ":";
+            labelSpeciality.Text = Localization.GetString("Speciality") + ":";
+            labelCompany.Text = Localization.GetString("Company") + ":";
             buttonSearch.Text = Localization.GetString("Search");
             buttonSelect.Text = Localization.GetString("AddRecipient");
             NameColumn.HeaderText = Localization.GetString("Name");
