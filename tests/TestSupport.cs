@@ -14,7 +14,8 @@ namespace EvtaTro.Tests
 {
     /// <summary>
     /// Every test runs in one scratch folder holding a copy of the stubs' data, so the program's
-    /// relative settings point there, and closes the windows it leaves open.
+    /// relative settings point there, with a certificate store of its own, and closes the windows
+    /// it leaves open.
     /// </summary>
     public abstract class ProgramTest : IDisposable
     {
@@ -47,6 +48,9 @@ namespace EvtaTro.Tests
             }
 
             var scratch = Path.Combine(Path.GetTempPath(), "evtatro-tests-" + Guid.NewGuid().ToString("N"));
+            // Mono keeps the current user's certificate stores under this folder, so the tests' Digital
+            // IDs neither meet nor touch the ones installed on the machine.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(scratch, "config"));
             foreach (var file in new[] { "digitalid/" + Anna + ".pfx", "digitalid/" + Marc + ".pfx", "digitalid/" + Omar + ".pfx",
                          "securesend/providers.xml", "ncpl/CarrierList.csv" })
             {
