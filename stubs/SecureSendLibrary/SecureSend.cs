@@ -73,7 +73,7 @@ namespace SecureSendLibrary
         {
             CheckToken(token);
             return Load<MessageFileDetail>(MessagesFile)
-                .Where(m => m.SenderProviderId == _providerId && m.SenderOfficeId == _officeId)
+                .Where(IsSender)
                 .GroupBy(m => m.MessageId).Select(g => g.First())
                 .GroupBy(m => m.RecipientProviderId.IsNullOrWhiteSpace()
                     ? $"{m.RecipientName}|{m.RecipientEmail}".ToLowerInvariant()
@@ -135,14 +135,14 @@ namespace SecureSendLibrary
         public List<MessageFileDetail> SearchSentMessages(Guid token, DateTime fromDate, DateTime toDate, int maxResults,
             string recipientName, string senderName, string subject)
         {
-            return SearchMessages(token, m => m.SenderProviderId == _providerId && m.SenderOfficeId == _officeId,
+            return SearchMessages(token, IsSender,
                 fromDate, toDate, maxResults, recipientName, senderName, subject);
         }
 
         public List<MessageFileDetail> SearchReceivedMessages(Guid token, DateTime fromDate, DateTime toDate, int maxResults,
             string recipientName, string senderName, string subject)
         {
-            return SearchMessages(token, m => m.RecipientProviderId == _providerId && m.RecipientOfficeId == _officeId,
+            return SearchMessages(token, IsRecipient,
                 fromDate, toDate, maxResults, recipientName, senderName, subject);
         }
 
@@ -199,6 +199,7 @@ namespace SecureSendLibrary
         private HttpStatusCode StoreMessage(List<string> filePaths, Provider recipient, string subject, string note)
         {
             var messageId = Guid.NewGuid().ToString();
+            var senderName = FindMember(_providerId, _officeId).Name;
             var sentDate = DateTime.Now;
             var messageFolder = Path.Combine(FilesFolder, messageId);
             Directory.CreateDirectory(messageFolder);
@@ -215,7 +216,7 @@ namespace SecureSendLibrary
                 ExpiryDate = sentDate.AddDays(MessageLifetimeInDays),
                 SenderProviderId = _providerId,
                 SenderOfficeId = _officeId,
-                SenderName = FindMember(_providerId, _officeId).Name,
+                SenderName = senderName,
                 RecipientProviderId = recipient.UIN,
                 RecipientOfficeId = recipient.OfficeID,
                 RecipientName = recipient.Name,
@@ -275,8 +276,17 @@ namespace SecureSendLibrary
 
         private bool IsParty(MessageFileDetail message)
         {
-            return (message.SenderProviderId == _providerId && message.SenderOfficeId == _officeId)
-                   || (message.RecipientProviderId == _providerId && message.RecipientOfficeId == _officeId);
+            return IsSender(message) || IsRecipient(message);
+        }
+
+        private bool IsSender(MessageFileDetail message)
+        {
+            return message.SenderProviderId == _providerId && message.SenderOfficeId == _officeId;
+        }
+
+        private bool IsRecipient(MessageFileDetail message)
+        {
+            return message.RecipientProviderId == _providerId && message.RecipientOfficeId == _officeId;
         }
 
         /// <summary>
@@ -284,7 +294,6 @@ namespace SecureSendLibrary
         /// </summary>
         private void RecordActivity(string action, MessageFileDetail message)
         {
-            var isSender = message.SenderProviderId == _providerId && message.SenderOfficeId == _officeId;
             lock (StoreLock)
             {
                 var log = Load<ActivityLogDetail>(ActivityFile);
@@ -292,7 +301,7 @@ namespace SecureSendLibrary
                 {
                     ProviderId = _providerId,
                     OfficeId = _officeId,
-                    Name = isSender ? message.RecipientName : message.SenderName,
+                    Name = IsSender(message) ? message.RecipientName : message.SenderName,
                     Action = action,
                     ConversationId = message.MessageId,
                     StatusEn = "Completed",
