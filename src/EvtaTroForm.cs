@@ -230,7 +230,11 @@ namespace EvtaTro
                     // The 32-bit registry view is forced so the same key is read whether this
                     // process runs as 32-bit or 64-bit. Both the key and the value may be missing,
                     // and the null-conditional calls turn that into null.
-                    installationId = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey(@"SOFTWARE\ICD")?.GetValue("InstallationId")?.ToString();
+                    using (var baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32))
+                    using (var subKey = baseKey.OpenSubKey(@"SOFTWARE\ICD"))
+                    {
+                        installationId = subKey?.GetValue("InstallationId")?.ToString();
+                    }
                     // A missing or blank registry value falls back to the ICD section of the
                     // configuration.
                     if (string.IsNullOrWhiteSpace(installationId))

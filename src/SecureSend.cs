@@ -136,7 +136,10 @@ namespace EvtaTro
       _stringFlags.Alignment = StringAlignment.Near;
       _stringFlags.LineAlignment = StringAlignment.Center;
       // The two leading spaces give the left-aligned caption a small inset from the tab edge.
-      g.DrawString("  " + _tabPage.Text, _tabFont, _textBrush, _tabBounds, new StringFormat(_stringFlags));
+      g.DrawString("  " + _tabPage.Text, _tabFont, _textBrush, _tabBounds, _stringFlags);
+      _textBrush.Dispose();
+      _tabFont.Dispose();
+      _stringFlags.Dispose();
     }
 
     private void SecureSend_Load(object sender, EventArgs e)
@@ -564,7 +567,7 @@ namespace EvtaTro
     {
       if (tabControl2.SelectedTab.Name == tabPageExistingRecipient.Name)
       {
-        ReplyLinkCheckbox.Visible = false;
+        comboBoxSelectRecipient_SelectedIndexChanged(sender, e);
       }
       else if (tabControl2.SelectedTab.Name == tabPageNewRecipient.Name)
       {
@@ -966,13 +969,13 @@ namespace EvtaTro
     }
 
     /// <summary>
-    /// The reply-link option is shown only for a saved non-member recipient. A null selection, as
-    /// with an empty list, hides it.
+    /// The reply-link option is shown on the new-recipient tab, and on the saved-recipient tab only
+    /// for a saved non-member recipient. A null selection, as with an empty list, hides it there.
     /// </summary>
     private void comboBoxSelectRecipient_SelectedIndexChanged(object sender, EventArgs e)
     {
       var recipient = (Provider)comboBoxSelectRecipient.SelectedValue;
-      if (recipient != null && recipient.UIN.IsNullOrWhiteSpace() && recipient.OfficeID.IsNullOrWhiteSpace())
+      if (tabControl2.SelectedTab == tabPageNewRecipient || recipient != null && recipient.UIN.IsNullOrWhiteSpace() && recipient.OfficeID.IsNullOrWhiteSpace())
       {
         ReplyLinkCheckbox.Visible = true;
       }

@@ -132,15 +132,19 @@ namespace EvtaTro
 
         private Guid GetTokenFromLocal(string providerPair)
         {
-            if (SessionTokens.ContainsKey(providerPair))
+            // Read under the same lock as RemoveExpiredTokens, which runs on the timer thread.
+            lock (Sync)
             {
-                // A cached token is reused only if it has at least one minute of life left, so a
-                // call started now is not rejected mid-flight; a token 30 seconds from expiry
-                // counts as absent and a new one is requested.
-                if (SessionTokens[providerPair].Any(t => t.Expiry >= DateTime.UtcNow.AddMinutes(1)))
+                if (SessionTokens.ContainsKey(providerPair))
                 {
-                    // latest available token is always used since it has the most life ahead of it
-                    return SessionTokens[providerPair].OrderByDescending(c => c.Expiry).First().Token; 
+                    // A cached token is reused only if it has at least one minute of life left, so a
+                    // call started now is not rejected mid-flight; a token 30 seconds from expiry
+                    // counts as absent and a new one is requested.
+                    if (SessionTokens[providerPair].Any(t => t.Expiry >= DateTime.UtcNow.AddMinutes(1)))
+                    {
+                        // latest available token is always used since it has the most life ahead of it
+                        return SessionTokens[providerPair].OrderByDescending(c => c.Expiry).First().Token; 
+                    }
                 }
             }
 
@@ -790,8 +794,8 @@ namespace EvtaTro
         public static bool IsANonHeaderLinkCell(DataGridView dgv, DataGridViewCellEventArgs cellEvent)
         {
             // RowIndex -1 is the header row, so a click on a link column header is not treated as
-            // a link click.
-            if (dgv.Columns[cellEvent.ColumnIndex] is DataGridViewLinkColumn && cellEvent.RowIndex != -1)
+            // a link click; ColumnIndex -1 is the row header column, which has no entry in Columns.
+            if (cellEvent.ColumnIndex != -1 && dgv.Columns[cellEvent.ColumnIndex] is DataGridViewLinkColumn && cellEvent.RowIndex != -1)
             {
                 return true;
             }

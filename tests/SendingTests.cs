@@ -120,6 +120,8 @@ namespace EvtaTro.Tests
             Get<TextBox>(form, "textBoxSendSubject").Text = subject;
             var answers = Answer(() =>
             {
+                // A click on the files grid's row header comes with column index -1.
+                Call(form, "FilesDataGridView_CellContentClick", form, new DataGridViewCellEventArgs(-1, 0));
                 Click(form, "buttonSend_Click");
                 var recipientTabs = Get<TabControl>(form, "tabControl2");
                 recipientTabs.SelectedTab = Get<TabPage>(form, "tabPageNewRecipient");
@@ -136,6 +138,20 @@ namespace EvtaTro.Tests
             Assert.True(helper.SearchMessages("Dr. Anna Lee", "100234", "001", SecureSendLibrary.SecureSend.MessageType.SentMessages, subject, out var sent));
             Assert.Equal(new[] { "Pat Doe", "Dr. Marc Tremblay" }, sent.Select(m => m.RecipientName));
             Assert.Contains(helper.RecentRecipients.Single(r => r.ProviderId == "100234").RecentRecipients, p => p.Email == "pat.doe@mail.example");
+
+            // The reply-link option stays on the new-recipient tab when the saved list is rebuilt, and
+            // comes back with a saved non-member after a visit to that tab.
+            var replyLink = Get<CheckBox>(form, "ReplyLinkCheckbox");
+            var tabs = Get<TabControl>(form, "tabControl2");
+            Choose(Get<ComboBox>(form, "comboBoxSendFrom"), "100587");
+            Choose(Get<ComboBox>(form, "comboBoxSendFrom"), "100234");
+            Assert.True(replyLink.Visible);
+            tabs.SelectedTab = Get<TabPage>(form, "tabPageExistingRecipient");
+            Assert.False(replyLink.Visible);
+            Get<ComboBox>(form, "comboBoxSelectRecipient").SelectedIndex = 1;
+            tabs.SelectedTab = Get<TabPage>(form, "tabPageNewRecipient");
+            tabs.SelectedTab = Get<TabPage>(form, "tabPageExistingRecipient");
+            Assert.True(replyLink.Visible);
         }
 
         [Fact]
