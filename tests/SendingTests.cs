@@ -106,6 +106,10 @@ namespace EvtaTro.Tests
             var subject = "X-rays " + Guid.NewGuid();
             var file = Path.GetTempFileName();
             File.WriteAllText(file, "panoramic x-ray");
+            var replyLink = Get<CheckBox>(form, "ReplyLinkCheckbox");
+            var recipientTabs = Get<TabControl>(form, "tabControl2");
+            var savedRecipientTab = Get<TabPage>(form, "tabPageExistingRecipient");
+            var newRecipientTab = Get<TabPage>(form, "tabPageNewRecipient");
 
             Call(form, "linkLabel2_LinkClicked", form, null);
             var search = Assert.Single(Application.OpenForms.OfType<SearchForRecipient>());
@@ -114,7 +118,7 @@ namespace EvtaTro.Tests
             Click(search, "buttonSelect_Click");
             var recipient = (Provider)Get<ComboBox>(form, "comboBoxSelectRecipient").SelectedValue;
             Assert.Equal("100587", recipient.UIN);
-            Assert.False(Get<CheckBox>(form, "ReplyLinkCheckbox").Visible);
+            Assert.False(replyLink.Visible);
 
             Attach(form, file);
             Get<TextBox>(form, "textBoxSendSubject").Text = subject;
@@ -123,9 +127,8 @@ namespace EvtaTro.Tests
                 // A click on the files grid's row header comes with column index -1.
                 Call(form, "FilesDataGridView_CellContentClick", form, new DataGridViewCellEventArgs(-1, 0));
                 Click(form, "buttonSend_Click");
-                var recipientTabs = Get<TabControl>(form, "tabControl2");
-                recipientTabs.SelectedTab = Get<TabPage>(form, "tabPageNewRecipient");
-                Assert.True(Get<CheckBox>(form, "ReplyLinkCheckbox").Visible);
+                recipientTabs.SelectedTab = newRecipientTab;
+                Assert.True(replyLink.Visible);
                 Get<TextBox>(form, "textBoxSendRecipientName").Text = "Pat Doe";
                 Get<TextBox>(form, "textBoxSendRecipientEmail").Text = "pat.doe@mail.example";
                 Click(form, "buttonSend_Click");
@@ -141,16 +144,14 @@ namespace EvtaTro.Tests
 
             // The reply-link option stays on the new-recipient tab when the saved list is rebuilt, and
             // comes back with a saved non-member after a visit to that tab.
-            var replyLink = Get<CheckBox>(form, "ReplyLinkCheckbox");
-            var tabs = Get<TabControl>(form, "tabControl2");
             Choose(Get<ComboBox>(form, "comboBoxSendFrom"), "100587");
             Choose(Get<ComboBox>(form, "comboBoxSendFrom"), "100234");
             Assert.True(replyLink.Visible);
-            tabs.SelectedTab = Get<TabPage>(form, "tabPageExistingRecipient");
+            recipientTabs.SelectedTab = savedRecipientTab;
             Assert.False(replyLink.Visible);
             Get<ComboBox>(form, "comboBoxSelectRecipient").SelectedIndex = 1;
-            tabs.SelectedTab = Get<TabPage>(form, "tabPageNewRecipient");
-            tabs.SelectedTab = Get<TabPage>(form, "tabPageExistingRecipient");
+            recipientTabs.SelectedTab = newRecipientTab;
+            recipientTabs.SelectedTab = savedRecipientTab;
             Assert.True(replyLink.Visible);
         }
 
