@@ -65,7 +65,7 @@ namespace EvtaTro
     /// bytes is refused, and the running total must stay strictly below 2,147,483,648 bytes.
     /// </summary>
     private const long maxSingleFileSize = 1073741824L;  // 1 GB = 1,073,741,824 bytes
-    private const long maxCombinedSize = (long)2147483648; // Combined file size of 2 GBs = 2,147,483,648.00 bytes
+    private const long maxCombinedSize = 2147483648L; // Combined file size of 2 GBs = 2,147,483,648.00 bytes
     private List<FileDetail> FileDetails = new List<FileDetail>();
     /// <summary>
     /// Sum of FileSize over FileDetails. It must be updated on every add, remove and clear, or the
@@ -129,7 +129,7 @@ namespace EvtaTro
       }
 
       // Use our own font.
-      Font _tabFont = new Font("Microsoft Sans Serif", (float)10.0, FontStyle.Regular, GraphicsUnit.Pixel);
+      Font _tabFont = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Pixel);
 
       // Draw string. Center the text vertically.
       StringFormat _stringFlags = new StringFormat();
