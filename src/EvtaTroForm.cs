@@ -112,10 +112,9 @@ namespace EvtaTro
         /// </summary>
         private void ShowPage(Type type, string service = null)
         {
-            FormCollection openForms = Application.OpenForms;
             bool formFound = false;
 
-            foreach (Form openForm in openForms)
+            foreach (Form openForm in Application.OpenForms)
             {
                 if (openForm.GetType() == type)
                 {
@@ -207,8 +206,7 @@ namespace EvtaTro
             isUpToDate = false;
             NCPLReader ncplReader = new NCPLReader(GetInstallationId(), false);
 
-            var ncplResult = ncplReader.GetNCPL(true);
-            bool carrierListUpdated = ncplResult.Result;
+            bool carrierListUpdated = ncplReader.GetNCPL(true).Result;
 
             // A 200 code without an update is taken as "already current", not as a failure.
             isUpToDate = !carrierListUpdated && ncplReader.NcplReturnCode == 200;

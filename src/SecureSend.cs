@@ -460,8 +460,7 @@ namespace EvtaTro
     private void ShowPage(Type type)
     {
       var isExistingForm = false;
-      var forms = Application.OpenForms;
-      foreach (Form form in forms)
+      foreach (Form form in Application.OpenForms)
       {
         if (form.GetType() == type)
         {
@@ -668,8 +667,7 @@ namespace EvtaTro
           {
             // Display a message
             var certificateDetail = (CertificateDetail)SMSelectOfficeComboBox.SelectedValue;
-            var message = (SearchMessageResult)SentMessagesDataGridView.CurrentRow.DataBoundItem;
-            var viewMessage = new ViewMessage(certificateDetail, message);
+            var viewMessage = new ViewMessage(certificateDetail, selectedMessage);
             viewMessage.Show();
           }
           else
@@ -731,8 +729,7 @@ namespace EvtaTro
           {
             // Display a received message
             var certificateDetail = (CertificateDetail)RMSelectOfficeComboBox.SelectedValue;
-            var message = (SearchMessageResult)ReceivedMessagesDataGridView.CurrentRow.DataBoundItem;
-            var viewMessage = new ViewMessage(certificateDetail, message);
+            var viewMessage = new ViewMessage(certificateDetail, selectedMessage);
             viewMessage.Show();
           }
           else
@@ -889,8 +886,7 @@ namespace EvtaTro
           {
             // Display a message
             var certificateDetail = (CertificateDetail)ASSelectOfficeComboBox.SelectedValue;
-            var message = (SearchMessageResult)AdvancedSearchDataGridView.CurrentRow.DataBoundItem;
-            var viewMessage = new ViewMessage(certificateDetail, message);
+            var viewMessage = new ViewMessage(certificateDetail, selectedMessage);
             viewMessage.Show();
           }
           else

@@ -394,9 +394,7 @@ namespace EvtaTro
             }
             catch (HttpException e)
             {
-                var httpCode = e.GetHttpCode();
-                
-                if (httpCode == (int)HttpStatusCode.ServiceUnavailable)
+                if (e.GetHttpCode() == (int)HttpStatusCode.ServiceUnavailable)
                 {
                     MessageBox.Show(e.Message, Localization.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -436,9 +434,7 @@ namespace EvtaTro
             }
             catch (HttpException e)
             {
-                var httpCode = e.GetHttpCode();
-                
-                if (httpCode == (int)HttpStatusCode.ServiceUnavailable)
+                if (e.GetHttpCode() == (int)HttpStatusCode.ServiceUnavailable)
                 {
                     MessageBox.Show(e.Message, Localization.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
