@@ -2,6 +2,7 @@ using EvtaTro.Common;
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.Net;
 using DigitalId.Common;
 using ITRANS2.Core.ICD;
 using ITRANS2.Core;
@@ -209,7 +210,7 @@ namespace EvtaTro
             bool carrierListUpdated = ncplReader.GetNCPL(true).Result;
 
             // A 200 code without an update is taken as "already current", not as a failure.
-            isUpToDate = !carrierListUpdated && ncplReader.NcplReturnCode == 200;
+            isUpToDate = !carrierListUpdated && ncplReader.NcplReturnCode == (int)HttpStatusCode.OK;
 
             return carrierListUpdated;
         }

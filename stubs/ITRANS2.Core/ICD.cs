@@ -3,6 +3,7 @@
 using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
+using System.Net;
 using System.Threading.Tasks;
 using CSI.Common.Logging;
 
@@ -60,12 +61,12 @@ namespace ITRANS2.Core.ICD
                 }
                 if (!File.Exists(source))
                 {
-                    NcplReturnCode = 404;
+                    NcplReturnCode = (int)HttpStatusCode.NotFound;
                     return false;
                 }
 
                 var carrierList = File.ReadAllText(source);
-                NcplReturnCode = 200;
+                NcplReturnCode = (int)HttpStatusCode.OK;
                 if (!saveToLocalFile || (File.Exists(localFile) && File.ReadAllText(localFile) == carrierList))
                 {
                     return false;
