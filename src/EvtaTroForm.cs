@@ -146,14 +146,14 @@ namespace EvtaTro
             {
                 // The type must be a Form with a public parameterless constructor, because
                 // Activator.CreateInstance passes no arguments.
-                Form aboutForm = Activator.CreateInstance(type) as Form;
+                Form newForm = Activator.CreateInstance(type) as Form;
 
                 if (!string.IsNullOrWhiteSpace(service))
                 {
-                    ((UpdateServiceCredentialsForm)aboutForm).SetService(service);
+                    ((UpdateServiceCredentialsForm)newForm).SetService(service);
                 }
 
-                aboutForm.Show();
+                newForm.Show();
             }
         }
 

@@ -107,39 +107,39 @@ namespace EvtaTro
     private void tabControl_DrawItem(Object sender, DrawItemEventArgs e)
     {
       Graphics g = e.Graphics;
-      Brush _textBrush;
+      Brush textBrush;
 
       // Get the item from the collection.
-      TabPage _tabPage = tabControl.TabPages[e.Index];
+      TabPage tabPage = tabControl.TabPages[e.Index];
 
       // Get the real bounds for the tab rectangle.
-      Rectangle _tabBounds = tabControl.GetTabRect(e.Index);
+      Rectangle tabBounds = tabControl.GetTabRect(e.Index);
 
       if (e.State == DrawItemState.Selected)
       {
 
         // Draw a different background color, and don't paint a focus rectangle.
-        _textBrush = new SolidBrush(Color.Black);
+        textBrush = new SolidBrush(Color.Black);
         g.FillRectangle(Brushes.White, e.Bounds);
       }
       else
       {
-        _textBrush = new SolidBrush(e.ForeColor);
+        textBrush = new SolidBrush(e.ForeColor);
         g.FillRectangle(Brushes.LightGray, e.Bounds);
       }
 
       // Use our own font.
-      Font _tabFont = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Pixel);
+      Font tabFont = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Pixel);
 
       // Draw string. Center the text vertically.
-      StringFormat _stringFlags = new StringFormat();
-      _stringFlags.Alignment = StringAlignment.Near;
-      _stringFlags.LineAlignment = StringAlignment.Center;
+      StringFormat stringFormat = new StringFormat();
+      stringFormat.Alignment = StringAlignment.Near;
+      stringFormat.LineAlignment = StringAlignment.Center;
       // The two leading spaces give the left-aligned caption a small inset from the tab edge.
-      g.DrawString("  " + _tabPage.Text, _tabFont, _textBrush, _tabBounds, _stringFlags);
-      _textBrush.Dispose();
-      _tabFont.Dispose();
-      _stringFlags.Dispose();
+      g.DrawString("  " + tabPage.Text, tabFont, textBrush, tabBounds, stringFormat);
+      textBrush.Dispose();
+      tabFont.Dispose();
+      stringFormat.Dispose();
     }
 
     private void SecureSend_Load(object sender, EventArgs e)
@@ -215,37 +215,37 @@ namespace EvtaTro
       // comboBoxSendFrom_SelectedIndexChanged.
       comboBoxSendFrom.DataSource = items;
 
-      var officeDentistComboBoxBoxItems = new CertificateComboBoxItem[comboBoxItems.Count];
-      comboBoxItems.CopyTo(officeDentistComboBoxBoxItems);
+      var officeDentistComboBoxItems = new CertificateComboBoxItem[comboBoxItems.Count];
+      comboBoxItems.CopyTo(officeDentistComboBoxItems);
       ALOfficeDentistComboBox.Items.Clear();
       ALOfficeDentistComboBox.DataSource = null;
       ALOfficeDentistComboBox.DisplayMember = "Text";
       ALOfficeDentistComboBox.ValueMember = "Value";
-      ALOfficeDentistComboBox.DataSource = officeDentistComboBoxBoxItems;
+      ALOfficeDentistComboBox.DataSource = officeDentistComboBoxItems;
 
-      var selectOfficeSentMessagesComboBoxBoxItems = new CertificateComboBoxItem[comboBoxItems.Count];
-      comboBoxItems.CopyTo(selectOfficeSentMessagesComboBoxBoxItems);
+      var selectOfficeSentMessagesComboBoxItems = new CertificateComboBoxItem[comboBoxItems.Count];
+      comboBoxItems.CopyTo(selectOfficeSentMessagesComboBoxItems);
       SMSelectOfficeComboBox.Items.Clear();
       SMSelectOfficeComboBox.DataSource = null;
       SMSelectOfficeComboBox.DisplayMember = "Text";
       SMSelectOfficeComboBox.ValueMember = "Value";
-      SMSelectOfficeComboBox.DataSource = selectOfficeSentMessagesComboBoxBoxItems;
+      SMSelectOfficeComboBox.DataSource = selectOfficeSentMessagesComboBoxItems;
 
-      var selectOfficeReceivedMessagesComboBoxBoxItems = new CertificateComboBoxItem[comboBoxItems.Count];
-      comboBoxItems.CopyTo(selectOfficeReceivedMessagesComboBoxBoxItems);
+      var selectOfficeReceivedMessagesComboBoxItems = new CertificateComboBoxItem[comboBoxItems.Count];
+      comboBoxItems.CopyTo(selectOfficeReceivedMessagesComboBoxItems);
       RMSelectOfficeComboBox.Items.Clear();
       RMSelectOfficeComboBox.DataSource = null;
       RMSelectOfficeComboBox.DisplayMember = "Text";
       RMSelectOfficeComboBox.ValueMember = "Value";
-      RMSelectOfficeComboBox.DataSource = selectOfficeReceivedMessagesComboBoxBoxItems;
+      RMSelectOfficeComboBox.DataSource = selectOfficeReceivedMessagesComboBoxItems;
 
-      var allInOneMessagesComboBoxBoxItems = new CertificateComboBoxItem[comboBoxItems.Count];
-      comboBoxItems.CopyTo(allInOneMessagesComboBoxBoxItems);
+      var allInOneMessagesComboBoxItems = new CertificateComboBoxItem[comboBoxItems.Count];
+      comboBoxItems.CopyTo(allInOneMessagesComboBoxItems);
       ASSelectOfficeComboBox.Items.Clear();
       ASSelectOfficeComboBox.DataSource = null;
       ASSelectOfficeComboBox.DisplayMember = "Text";
       ASSelectOfficeComboBox.ValueMember = "Value";
-      ASSelectOfficeComboBox.DataSource = allInOneMessagesComboBoxBoxItems;
+      ASSelectOfficeComboBox.DataSource = allInOneMessagesComboBoxItems;
     }
 
     /// <summary>
@@ -955,13 +955,13 @@ namespace EvtaTro
       }
       while (chosenPath.IsNullOrWhiteSpace());
       string downloadedFile;
-      var result1 = secureSendHelper.DownloadMessage(certificateDetail.Name, certificateDetail.ProviderId, certificateDetail.OfficeId,
+      var isDownloaded = secureSendHelper.DownloadMessage(certificateDetail.Name, certificateDetail.ProviderId, certificateDetail.OfficeId,
                                             selectedMessage.MessageId, selectedMessage.DownloadBaseURL, chosenPath, out downloadedFile);
-      if (result1)
+      if (isDownloaded)
       {
         MessageBox.Show(Localization.GetString("MessageDownloaded") + " at " + downloadedFile, Localization.GetString("Information"), MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
-      return result1;
+      return isDownloaded;
     }
 
     /// <summary>
